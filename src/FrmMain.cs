@@ -663,7 +663,7 @@ namespace BrileVia
                         // fatal as file has gone AWOL
                         vFWriter.Close();
                         ValrilinMsg.MsgOK(@"File " + image.FilePathAndName + @" does not exist, aborting video creation");
-                        txtVideoSummary.BeginInvoke(new Action(() => txtProgressBar.Text = @"Video rendering aborted - the specified image file doesnt exist"));
+                        txtVideoSummary.BeginInvoke(new Action(() => txtVideoSummary.Text = @"Video rendering aborted - the specified image file doesnt exist"));
                         panelProgress.Visible = false;
                         return;
                     }
