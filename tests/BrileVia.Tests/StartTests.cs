@@ -1,0 +1,29 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace BrileVia.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void LoadPutsTheSavedSlidersOnTheFormAndCloseSavesThem()
+        {
+            Ui.Run(ui => {
+                Properties.Settings.Default.fps = 25;
+                Properties.Settings.Default.Mbps = 7;
+                Properties.Settings.Default.Save();
+                ui.Start();
+                Assert.Equal(25, ui.Get<TrackBar>("trackBarFps").Value);
+                Assert.Equal("25", ui.Get<TextBox>("txtFps").Text);
+                Assert.Equal(7, ui.Get<TrackBar>("trackBarBitRateMbps").Value);
+                Assert.Equal("7", ui.Get<TextBox>("txtBitRateMbps").Text);
+                Assert.Equal("No file specified", ui.Get<TextBox>("txtVideoDestinationFolder").Text);
+
+                ui.Get<TrackBar>("trackBarFps").Value = 30;
+                ui.Main.Close();
+                Properties.Settings.Default.Reload();
+                Assert.Equal(30, Properties.Settings.Default.fps);
+            });
+        }
+    }
+}
