@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using BrileVia.BL;
 using Xunit;
@@ -87,8 +88,11 @@ namespace BrileVia.Tests
             Ui.Run(ui => {
                 ui.Start();
                 Properties.Settings.Default.DestinationVideoFile = Path.Combine(ui.Folder, "out.avi");
-                string a = ui.Jpg("a.JPG", 64, 48), b = ui.Jpg("b.JPG", 64, 48);
-                ui.Browse(a, b);
+                // Enough frames that the render is still running when Cancel is pressed.
+                string b = ui.Jpg("b.JPG", 320, 240);
+                var files = Enumerable.Range(1, 40).Select(i => Path.Combine(ui.Folder, i + ".JPG")).ToList();
+                files.ForEach(f => File.Copy(b, f));
+                ui.Browse(files.Concat(new[] { b }).ToArray());
                 ui.Click("btnCreateVideo");
                 ui.Click("btnCancelProgress");
                 ui.PumpUntil(() => !ui.Get<Panel>("panelProgress").Visible, "the render to stop");
