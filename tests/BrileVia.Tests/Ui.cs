@@ -72,6 +72,10 @@ namespace BrileVia.Tests
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                         form.Close();
                     Directory.Delete(ui.Folder, true);
+                    // Images the program leaves to the finalizer are freed now, while GDI+ is
+                    // still up: under Mono, freeing them at process exit can crash the test host.
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
                     done.Set();
                 }
             });
@@ -170,6 +174,13 @@ namespace BrileVia.Tests
         /// </summary>
         public static void Choose(Form dialog, string names)
         {
+            // As a user looks first: Mono's dialog makes thumbnails of the folder's images through
+            // this thread, and pressing Open while it does deadlocks.
+            var look = Stopwatch.StartNew();
+            while (look.ElapsedMilliseconds < 500) {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
             var controls = All(dialog).ToList();
             controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = names;
             controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
