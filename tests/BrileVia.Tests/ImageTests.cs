@@ -59,11 +59,7 @@ namespace BrileVia.Tests
         {
             Ui.Run(ui => {
                 ui.Start();
-                string first = ui.Jpg("0.JPG", 64, 48);
-                var files = Enumerable.Range(1, 20).Select(i => Path.Combine(ui.Folder, i + ".JPG")).ToList();
-                files.ForEach(f => File.Copy(first, f));
-                ui.When("Select Images", dialog => Ui.Choose(dialog, string.Join(" ", files.Select(f => "\"" + f + "\""))));
-                ui.Click("btnBrowseImageFiles");
+                ui.StartBrowse(ui.Copies(ui.Jpg("0.JPG", 64, 48), 20));
                 ui.Click("btnCancelProgress");
                 ui.PumpUntil(() => ui.Messages.Count == 1, "the cancel message");
                 Assert.Equal("File checking was cancelled", ui.Messages.Single());

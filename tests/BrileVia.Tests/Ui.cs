@@ -196,12 +196,20 @@ namespace BrileVia.Tests
         }
 
         /// <summary>
-        /// Step 1 as the user does it: Browse, pick the files, wait for the check to end.
+        /// Step 1 as the user does it: Browse and pick the files; the check runs on.
         /// </summary>
-        public void Browse(params string[] files)
+        public void StartBrowse(params string[] files)
         {
             When("Select Images", dialog => Choose(dialog, string.Join(" ", files.Select(f => "\"" + f + "\""))));
             Click("btnBrowseImageFiles");
+        }
+
+        /// <summary>
+        /// Step 1, waiting for the check to end.
+        /// </summary>
+        public void Browse(params string[] files)
+        {
+            StartBrowse(files);
             PumpUntil(() => !Get<Panel>("panelProgress").Visible, "the file check to end");
             Application.DoEvents();
         }
@@ -215,6 +223,16 @@ namespace BrileVia.Tests
                 bitmap.Save(path, ImageFormat.Jpeg);
             }
             return path;
+        }
+
+        /// <summary>
+        /// The image and count copies of it, 1.JPG and on, in the test's folder.
+        /// </summary>
+        public string[] Copies(string image, int count)
+        {
+            var files = Enumerable.Range(1, count).Select(i => Path.Combine(Folder, i + ".JPG")).ToList();
+            files.ForEach(f => File.Copy(image, f));
+            return files.Concat(new[] { image }).ToArray();
         }
 
         public string Broken(string name)

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using BrileVia.BL;
 using Xunit;
@@ -90,9 +89,7 @@ namespace BrileVia.Tests
                 Properties.Settings.Default.DestinationVideoFile = Path.Combine(ui.Folder, "out.avi");
                 // Enough frames that the render is still running when Cancel is pressed.
                 string b = ui.Jpg("b.JPG", 320, 240);
-                var files = Enumerable.Range(1, 40).Select(i => Path.Combine(ui.Folder, i + ".JPG")).ToList();
-                files.ForEach(f => File.Copy(b, f));
-                ui.Browse(files.Concat(new[] { b }).ToArray());
+                ui.Browse(ui.Copies(b, 40));
                 ui.Click("btnCreateVideo");
                 ui.Click("btnCancelProgress");
                 ui.PumpUntil(() => !ui.Get<Panel>("panelProgress").Visible, "the render to stop");
