@@ -1,3 +1,7 @@
+using System.Configuration;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,6 +28,22 @@ namespace BrileVia.Tests
                 Properties.Settings.Default.Reload();
                 Assert.Equal(30, Properties.Settings.Default.fps);
             });
+        }
+
+        [Fact]
+        public void DefaultColoursSurviveTheFirstSave()
+        {
+            // No saved settings, as on a new machine. Mono keeps them in a file of its own naming,
+            // known once a setting was read.
+            _ = Properties.Settings.Default.fps;
+            File.Delete((string)typeof(LocalFileSettingsProvider).Assembly.GetType("System.Configuration.CustomizableFileSettingsProvider")
+                .GetProperty("UserLocalFullPath", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
+            var first = new Properties.Settings();
+            first.fps = 25;
+            first.Save();
+            var second = new Properties.Settings();
+            Assert.Equal(Color.Black, second.TitleBackColour);
+            Assert.Equal(Color.White, second.TitleFontColour);
         }
     }
 }
