@@ -612,7 +612,7 @@ namespace BrileVia
                 // This counts every entry, excluded ones included, so the progress text runs over
                 // all files.
                 int numberOfImages = gImageFileList.Length;
-                progressBar.Maximum=numberOfImages;
+                progressBar.BeginInvoke(new Action(() => progressBar.Maximum = numberOfImages));
 
                 // now adding the images in chronological order
                 foreach (var image in gImageFileList) {

@@ -68,6 +68,7 @@ namespace BrileVia.Tests
                     failure = ex;
                 }
                 finally {
+                    Control.CheckForIllegalCrossThreadCalls = false;
                     timer.Dispose();
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                         form.Close();

@@ -32,6 +32,8 @@ namespace BrileVia.Tests
         public void CreateVideoWritesTheIncludedImagesWithTitleTrailerAndResize()
         {
             Ui.Run(ui => {
+                // As under the debugger: a control touched from the render's thread throws.
+                Control.CheckForIllegalCrossThreadCalls = true;
                 ui.Start();
                 string video = Path.Combine(ui.Folder, "out.avi");
                 Properties.Settings.Default.DestinationVideoFile = video;
