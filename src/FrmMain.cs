@@ -664,7 +664,7 @@ namespace BrileVia
                         vFWriter.Close();
                         ValrilinMsg.MsgOK(@"File " + image.FilePathAndName + @" does not exist, aborting video creation");
                         txtVideoSummary.BeginInvoke(new Action(() => txtVideoSummary.Text = @"Video rendering aborted - the specified image file doesnt exist"));
-                        panelProgress.Visible = false;
+                        panelProgress.BeginInvoke(new Action(() => panelProgress.Visible = false));
                         return;
                     }
                 
