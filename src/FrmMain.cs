@@ -624,7 +624,7 @@ namespace BrileVia
                     }
 
                     // for user perceived updates
-                    progressBar.BeginInvoke(new Action(() => progressBar.Value = progressBarCount++));
+                    progressBar.BeginInvoke(new Action<int>(value => progressBar.Value = value), progressBarCount++);
 
                     // for screen message
                     String lMsg = "Video rendering in progress, frame " + progressBarCount + " of " + numberOfImages;
