@@ -796,8 +796,9 @@ namespace BrileVia
 
 
                 // Every selected file gets a slot, valid or not, so the array length and order
-                // match the dialog's FileNames.
-                gImageFileList = new ImageFile[fileList.Length];
+                // match the dialog's FileNames. The list is handed on only once it is full, so a
+                // render started meanwhile, or a cancelled check, meets no empty slot.
+                var imageFileList = new ImageFile[fileList.Length];
 
                 foreach (String strFile in fileList) {
                     // check for cancel
@@ -818,7 +819,7 @@ namespace BrileVia
                     // for user perceived updates
                     progressBar.BeginInvoke(new Action(() => progressBar.Value = progressBarCount));
                     // for screen message
-                    txtProgressBar.BeginInvoke(new Action(() => txtProgressBar.Text = @"Checking file " + progressBarCount + @" of " + gImageFileList.Length));
+                    txtProgressBar.BeginInvoke(new Action(() => txtProgressBar.Text = @"Checking file " + progressBarCount + @" of " + imageFileList.Length));
 
 
                     // The second argument lets the check be skipped only for files after the
@@ -867,7 +868,7 @@ namespace BrileVia
                         }
 
 
-                        gImageFileList[progressBarCount++] = new ImageFile(true, strFile, hei, wid,
+                        imageFileList[progressBarCount++] = new ImageFile(true, strFile, hei, wid,
                             creationDate.ToShortDateString() + " " +
                             creationDate.ToLongTimeString(),
                             smallestFile, msg);
@@ -878,10 +879,11 @@ namespace BrileVia
                         // An invalid file stays in the list with include set to false and an empty
                         // creation text. The grid click handler uses that empty text, or a zero
                         // width or height, to refuse ticking the row.
-                        gImageFileList[progressBarCount++] = new ImageFile(false, strFile, hei, wid, @"", smallestFile, msg);
+                        imageFileList[progressBarCount++] = new ImageFile(false, strFile, hei, wid, @"", smallestFile, msg);
                     }
                 }
                 // end of loop
+                gImageFileList = imageFileList;
 
                 dgvImageFiles.BeginInvoke(new Action(() => dgvImageFiles.DataSource = gImageFileList));
 
