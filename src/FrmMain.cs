@@ -586,108 +586,116 @@ namespace BrileVia
                 // width and height, which is why mixed-size originals need an output size chosen.
                 vFWriter.Open(path, gFrameImageWidthTarget, gFrameImageHeightTarget, fps, Accord.Video.FFMPEG.VideoCodec.Default, bitRateMbsp);
 
-                // do we need to include a title?
-                if (vbIncludeTitle.Checked) {
-                    // The title is shown for TitleSeconds by repeating one still frame; for
-                    // example, 3 s at 10 fps gives 30 frames. A value of 0 seconds writes no
-                    // title.
-                    int titleFrameCount = Properties.Settings.Default.TitleSeconds * fps;
-                    Bitmap bitmap = new Bitmap(gFrameImageWidthTarget, gFrameImageHeightTarget);
-                    Graphics memoryGraphics = Graphics.FromImage(bitmap);
-                    using (SolidBrush br = new SolidBrush(Properties.Settings.Default.TitleBackColour)) {
-                        memoryGraphics.FillRectangle(br, 0, 0, gFrameImageWidthTarget, gFrameImageHeightTarget);
-                    }
-
-                    using (SolidBrush drawBrush =new SolidBrush(Properties.Settings.Default.TitleFontColour)) {
-                        memoryGraphics.DrawString(Properties.Settings.Default.TitleText, Properties.Settings.Default.TitleFont, drawBrush, Properties.Settings.Default.TitleFrameLeftMargin, Properties.Settings.Default.TitleFrameTopMargin);
-                        memoryGraphics.Save();
-                    }
-                    // The same bitmap is written on every pass; it is not redrawn.
-                    for (int i = 0; i < titleFrameCount; i++) {
-                        vFWriter.WriteVideoFrame(bitmap);
-                    }
-                }
-                int progressBarCount = 0;
                 int numberFilesExcluded = 0;
-                // This counts every entry, excluded ones included, so the progress text runs over
-                // all files.
-                int numberOfImages = gImageFileList.Length;
-                progressBar.BeginInvoke(new Action(() => progressBar.Maximum = numberOfImages));
+                try {
+                    // do we need to include a title?
+                    if (vbIncludeTitle.Checked) {
+                        // The title is shown for TitleSeconds by repeating one still frame; for
+                        // example, 3 s at 10 fps gives 30 frames. A value of 0 seconds writes no
+                        // title.
+                        int titleFrameCount = Properties.Settings.Default.TitleSeconds * fps;
+                        Bitmap bitmap = new Bitmap(gFrameImageWidthTarget, gFrameImageHeightTarget);
+                        Graphics memoryGraphics = Graphics.FromImage(bitmap);
+                        using (SolidBrush br = new SolidBrush(Properties.Settings.Default.TitleBackColour)) {
+                            memoryGraphics.FillRectangle(br, 0, 0, gFrameImageWidthTarget, gFrameImageHeightTarget);
+                        }
 
-                // now adding the images in chronological order
-                foreach (var image in gImageFileList) {
-                    // for user to cancel
-                    if (gWorkerCreateVideo.CancellationPending) {
-                        vFWriter.Close();
-                        e.Cancel = true;
-                        return;
+                        using (SolidBrush drawBrush =new SolidBrush(Properties.Settings.Default.TitleFontColour)) {
+                            memoryGraphics.DrawString(Properties.Settings.Default.TitleText, Properties.Settings.Default.TitleFont, drawBrush, Properties.Settings.Default.TitleFrameLeftMargin, Properties.Settings.Default.TitleFrameTopMargin);
+                            memoryGraphics.Save();
+                        }
+                        // The same bitmap is written on every pass; it is not redrawn.
+                        for (int i = 0; i < titleFrameCount; i++) {
+                            vFWriter.WriteVideoFrame(bitmap);
+                        }
                     }
+                    int progressBarCount = 0;
+                    // This counts every entry, excluded ones included, so the progress text runs over
+                    // all files.
+                    int numberOfImages = gImageFileList.Length;
+                    progressBar.BeginInvoke(new Action(() => progressBar.Maximum = numberOfImages));
 
-                    // for user perceived updates
-                    progressBar.BeginInvoke(new Action<int>(value => progressBar.Value = value), progressBarCount++);
+                    // now adding the images in chronological order
+                    foreach (var image in gImageFileList) {
+                        // for user to cancel
+                        if (gWorkerCreateVideo.CancellationPending) {
+                            vFWriter.Close();
+                            e.Cancel = true;
+                            return;
+                        }
 
-                    // for screen message
-                    String lMsg = "Video rendering in progress, frame " + progressBarCount + " of " + numberOfImages;
-                    txtProgressBar.BeginInvoke(new Action(() => txtProgressBar.Text = lMsg));
+                        // for user perceived updates
+                        progressBar.BeginInvoke(new Action<int>(value => progressBar.Value = value), progressBarCount++);
 
-                    // check it exists
-                    if (File.Exists(image.FilePathAndName)) {
-                        // if user has specified to include it in the video then add it to the video
-                        if (image.IncludeFile) {
-                            // using is needed so the file isnt locked
-                            using (var img = Image.FromFile(image.FilePathAndName) as Bitmap) {
-                                // if report selected resizing, then resize
-                                if (resizeImages) {
+                        // for screen message
+                        String lMsg = "Video rendering in progress, frame " + progressBarCount + " of " + numberOfImages;
+                        txtProgressBar.BeginInvoke(new Action(() => txtProgressBar.Text = lMsg));
 
-                                    // This scales the image to the target size. The scaled copy is
-                                    // disposed right after it is written.
-                                    using (Bitmap bitmap = new Bitmap(img, new Size(gFrameImageWidthTarget, gFrameImageHeightTarget))) {
-                                        vFWriter.WriteVideoFrame(bitmap);
-                                    };
+                        // check it exists
+                        if (File.Exists(image.FilePathAndName)) {
+                            // if user has specified to include it in the video then add it to the video
+                            if (image.IncludeFile) {
+                                // using is needed so the file isnt locked
+                                using (var img = Image.FromFile(image.FilePathAndName) as Bitmap) {
+                                    // if report selected resizing, then resize
+                                    if (resizeImages) {
 
+                                        // This scales the image to the target size. The scaled copy is
+                                        // disposed right after it is written.
+                                        using (Bitmap bitmap = new Bitmap(img, new Size(gFrameImageWidthTarget, gFrameImageHeightTarget))) {
+                                            vFWriter.WriteVideoFrame(bitmap);
+                                        };
+
+                                    }
+                                    else {
+                                        // The image is written at its own size, so it must already
+                                        // match the size the writer was opened with.
+                                        vFWriter.WriteVideoFrame(img);
+
+                                    }
                                 }
-                                else {
-                                    // The image is written at its own size, so it must already
-                                    // match the size the writer was opened with.
-                                    vFWriter.WriteVideoFrame(img);
-
-                                }
-                            }
             
+                            }
+                            else {
+                                numberFilesExcluded++;
+                            }
                         }
                         else {
-                            numberFilesExcluded++;
+                            // fatal as file has gone AWOL
+                            vFWriter.Close();
+                            ValrilinMsg.MsgOK(@"File " + image.FilePathAndName + @" does not exist, aborting video creation");
+                            txtVideoSummary.BeginInvoke(new Action(() => txtVideoSummary.Text = @"Video rendering aborted - the specified image file doesnt exist"));
+                            panelProgress.BeginInvoke(new Action(() => panelProgress.Visible = false));
+                            return;
+                        }
+                
+                    }
+                    // end of loop   
+
+                    // do we need to include a trailer?
+                    if (cbIncludeTrailer.Checked) {
+                        // The trailer uses the same rule as the title: TrailerSeconds times fps frames
+                        // of one still image.
+                        int trailerFrameCount = Properties.Settings.Default.TrailerSeconds * fps;
+                        Bitmap bitmap = new Bitmap(gFrameImageWidthTarget, gFrameImageHeightTarget);
+                        Graphics memoryGraphics = Graphics.FromImage(bitmap);
+                        using (SolidBrush br = new SolidBrush(Properties.Settings.Default.TrailerBackColour)) {
+                            memoryGraphics.FillRectangle(br, 0, 0, gFrameImageWidthTarget, gFrameImageHeightTarget);
+                        }
+                        using (SolidBrush drawBrush = new SolidBrush(Properties.Settings.Default.TrailerFontColour)) {
+                            memoryGraphics.DrawString(Properties.Settings.Default.TrailerText, Properties.Settings.Default.TrailerFont, drawBrush, Properties.Settings.Default.TrailerFrameLeftMargin, Properties.Settings.Default.TrailerFrameTopMargin);
+                            memoryGraphics.Save();
+                        }
+                        for (int i = 0; i < trailerFrameCount; i++) {
+                            vFWriter.WriteVideoFrame(bitmap);
                         }
                     }
-                    else {
-                        // fatal as file has gone AWOL
-                        vFWriter.Close();
-                        ValrilinMsg.MsgOK(@"File " + image.FilePathAndName + @" does not exist, aborting video creation");
-                        txtVideoSummary.BeginInvoke(new Action(() => txtVideoSummary.Text = @"Video rendering aborted - the specified image file doesnt exist"));
-                        panelProgress.BeginInvoke(new Action(() => panelProgress.Visible = false));
-                        return;
-                    }
-                
                 }
-                // end of loop   
-
-                // do we need to include a trailer?
-                if (cbIncludeTrailer.Checked) {
-                    // The trailer uses the same rule as the title: TrailerSeconds times fps frames
-                    // of one still image.
-                    int trailerFrameCount = Properties.Settings.Default.TrailerSeconds * fps;
-                    Bitmap bitmap = new Bitmap(gFrameImageWidthTarget, gFrameImageHeightTarget);
-                    Graphics memoryGraphics = Graphics.FromImage(bitmap);
-                    using (SolidBrush br = new SolidBrush(Properties.Settings.Default.TrailerBackColour)) {
-                        memoryGraphics.FillRectangle(br, 0, 0, gFrameImageWidthTarget, gFrameImageHeightTarget);
-                    }
-                    using (SolidBrush drawBrush = new SolidBrush(Properties.Settings.Default.TrailerFontColour)) {
-                        memoryGraphics.DrawString(Properties.Settings.Default.TrailerText, Properties.Settings.Default.TrailerFont, drawBrush, Properties.Settings.Default.TrailerFrameLeftMargin, Properties.Settings.Default.TrailerFrameTopMargin);
-                        memoryGraphics.Save();
-                    }
-                    for (int i = 0; i < trailerFrameCount; i++) {
-                        vFWriter.WriteVideoFrame(bitmap);
-                    }
+                catch (Exception) {
+                    // A frame that can't be read or written ends the render; the writer is closed
+                    // first, so the file is finished and let go.
+                    vFWriter.Close();
+                    throw;
                 }
         
                 // The writer is closed on every path that leaves the loop: cancel, missing file
