@@ -608,6 +608,8 @@ namespace BrileVia
                         for (int i = 0; i < titleFrameCount; i++) {
                             vFWriter.WriteVideoFrame(bitmap);
                         }
+                        memoryGraphics.Dispose();
+                        bitmap.Dispose();
                     }
                     int progressBarCount = 0;
                     // This counts every entry, excluded ones included, so the progress text runs over
@@ -689,6 +691,8 @@ namespace BrileVia
                         for (int i = 0; i < trailerFrameCount; i++) {
                             vFWriter.WriteVideoFrame(bitmap);
                         }
+                        memoryGraphics.Dispose();
+                        bitmap.Dispose();
                     }
                 }
                 catch (Exception) {
