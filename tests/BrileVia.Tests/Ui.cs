@@ -175,14 +175,18 @@ namespace BrileVia.Tests
         /// </summary>
         public static void Choose(Form dialog, string names)
         {
-            // As a user looks first: Mono's dialog makes thumbnails of the folder's images through
-            // this thread, and pressing Open while it does deadlocks.
+            // Mono's dialog makes thumbnails of the folder's images through this thread, and
+            // pressing Open while it does deadlocks: they are stopped, and the one under way is let
+            // through while a user looks.
+            var controls = All(dialog).ToList();
+            var view = controls.First(c => c.GetType().Name == "MWFFileView");
+            object thumbnails = view.GetType().GetField("thumbCreator", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            thumbnails?.GetType().GetField("stopped", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(thumbnails, true);
             var look = Stopwatch.StartNew();
             while (look.ElapsedMilliseconds < 500) {
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
-            var controls = All(dialog).ToList();
             controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = names;
             controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
         }
