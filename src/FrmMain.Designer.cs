@@ -29,7 +29,7 @@ namespace BrileVia
             this.label5 = new System.Windows.Forms.Label();
             this.cbIncludeTrailer = new System.Windows.Forms.CheckBox();
             this.txtBitRateMbps = new System.Windows.Forms.TextBox();
-            this.vbIncludeTitle = new System.Windows.Forms.CheckBox();
+            this.cbIncludeTitle = new System.Windows.Forms.CheckBox();
             this.txtFps = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.trackBarBitRateMbps = new System.Windows.Forms.TrackBar();
@@ -39,8 +39,8 @@ namespace BrileVia
             this.txtVideoSummary = new System.Windows.Forms.TextBox();
             this.BtnPlayVideo = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
-            this.txtVideoDestinationFolder = new System.Windows.Forms.TextBox();
-            this.btnBroseVideoDestination = new System.Windows.Forms.Button();
+            this.txtVideoDestinationFile = new System.Windows.Forms.TextBox();
+            this.btnBrowseVideoDestination = new System.Windows.Forms.Button();
             this.btnCreateVideo = new System.Windows.Forms.Button();
             this.btnCancelProgress = new System.Windows.Forms.Button();
             this.progressBar = new System.Windows.Forms.ProgressBar();
@@ -152,7 +152,7 @@ namespace BrileVia
             this.gbVideoParameters.Controls.Add(this.label5);
             this.gbVideoParameters.Controls.Add(this.cbIncludeTrailer);
             this.gbVideoParameters.Controls.Add(this.txtBitRateMbps);
-            this.gbVideoParameters.Controls.Add(this.vbIncludeTitle);
+            this.gbVideoParameters.Controls.Add(this.cbIncludeTitle);
             this.gbVideoParameters.Controls.Add(this.txtFps);
             this.gbVideoParameters.Controls.Add(this.label2);
             this.gbVideoParameters.Controls.Add(this.trackBarBitRateMbps);
@@ -232,16 +232,16 @@ namespace BrileVia
             this.txtBitRateMbps.TabIndex = 5;
             this.txtBitRateMbps.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // vbIncludeTitle
+            // cbIncludeTitle
             // 
-            this.vbIncludeTitle.AutoSize = true;
-            this.vbIncludeTitle.Location = new System.Drawing.Point(8, 132);
-            this.vbIncludeTitle.Name = "vbIncludeTitle";
-            this.vbIncludeTitle.Size = new System.Drawing.Size(136, 20);
-            this.vbIncludeTitle.TabIndex = 6;
-            this.vbIncludeTitle.Text = "Include title frames";
-            this.vbIncludeTitle.UseVisualStyleBackColor = true;
-            this.vbIncludeTitle.CheckedChanged += new System.EventHandler(this.VbIncludeTitle_CheckedChanged);
+            this.cbIncludeTitle.AutoSize = true;
+            this.cbIncludeTitle.Location = new System.Drawing.Point(8, 132);
+            this.cbIncludeTitle.Name = "cbIncludeTitle";
+            this.cbIncludeTitle.Size = new System.Drawing.Size(136, 20);
+            this.cbIncludeTitle.TabIndex = 6;
+            this.cbIncludeTitle.Text = "Include title frames";
+            this.cbIncludeTitle.UseVisualStyleBackColor = true;
+            this.cbIncludeTitle.CheckedChanged += new System.EventHandler(this.CbIncludeTitle_CheckedChanged);
             // 
             // txtFps
             // 
@@ -299,8 +299,8 @@ namespace BrileVia
             this.gbCreateVideo.Controls.Add(this.txtVideoSummary);
             this.gbCreateVideo.Controls.Add(this.BtnPlayVideo);
             this.gbCreateVideo.Controls.Add(this.label3);
-            this.gbCreateVideo.Controls.Add(this.txtVideoDestinationFolder);
-            this.gbCreateVideo.Controls.Add(this.btnBroseVideoDestination);
+            this.gbCreateVideo.Controls.Add(this.txtVideoDestinationFile);
+            this.gbCreateVideo.Controls.Add(this.btnBrowseVideoDestination);
             this.gbCreateVideo.Controls.Add(this.btnCreateVideo);
             this.gbCreateVideo.Location = new System.Drawing.Point(427, 284);
             this.gbCreateVideo.Name = "gbCreateVideo";
@@ -338,25 +338,25 @@ namespace BrileVia
             this.label3.TabIndex = 8;
             this.label3.Text = "File:";
             // 
-            // txtVideoDestinationFolder
+            // txtVideoDestinationFile
             // 
-            this.txtVideoDestinationFolder.Location = new System.Drawing.Point(40, 23);
-            this.txtVideoDestinationFolder.Multiline = true;
-            this.txtVideoDestinationFolder.Name = "txtVideoDestinationFolder";
-            this.txtVideoDestinationFolder.ReadOnly = true;
-            this.txtVideoDestinationFolder.Size = new System.Drawing.Size(318, 46);
-            this.txtVideoDestinationFolder.TabIndex = 0;
-            this.txtVideoDestinationFolder.TextChanged += new System.EventHandler(this.TxtVideoDestinationFolder_TextChanged);
+            this.txtVideoDestinationFile.Location = new System.Drawing.Point(40, 23);
+            this.txtVideoDestinationFile.Multiline = true;
+            this.txtVideoDestinationFile.Name = "txtVideoDestinationFile";
+            this.txtVideoDestinationFile.ReadOnly = true;
+            this.txtVideoDestinationFile.Size = new System.Drawing.Size(318, 46);
+            this.txtVideoDestinationFile.TabIndex = 0;
+            this.txtVideoDestinationFile.TextChanged += new System.EventHandler(this.TxtVideoDestinationFile_TextChanged);
             // 
-            // btnBroseVideoDestination
+            // btnBrowseVideoDestination
             // 
-            this.btnBroseVideoDestination.Image = ((System.Drawing.Image)(resources.GetObject("btnBroseVideoDestination.Image")));
-            this.btnBroseVideoDestination.Location = new System.Drawing.Point(361, 22);
-            this.btnBroseVideoDestination.Name = "btnBroseVideoDestination";
-            this.btnBroseVideoDestination.Size = new System.Drawing.Size(38, 31);
-            this.btnBroseVideoDestination.TabIndex = 1;
-            this.btnBroseVideoDestination.UseVisualStyleBackColor = true;
-            this.btnBroseVideoDestination.Click += new System.EventHandler(this.BtnBroseVideoDestination_Click);
+            this.btnBrowseVideoDestination.Image = ((System.Drawing.Image)(resources.GetObject("btnBrowseVideoDestination.Image")));
+            this.btnBrowseVideoDestination.Location = new System.Drawing.Point(361, 22);
+            this.btnBrowseVideoDestination.Name = "btnBrowseVideoDestination";
+            this.btnBrowseVideoDestination.Size = new System.Drawing.Size(38, 31);
+            this.btnBrowseVideoDestination.TabIndex = 1;
+            this.btnBrowseVideoDestination.UseVisualStyleBackColor = true;
+            this.btnBrowseVideoDestination.Click += new System.EventHandler(this.BtnBrowseVideoDestination_Click);
             // 
             // btnCreateVideo
             // 
@@ -534,8 +534,8 @@ namespace BrileVia
         private System.Windows.Forms.GroupBox gbCreateVideo;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button btnCreateVideo;
-        private System.Windows.Forms.TextBox txtVideoDestinationFolder;
-        private System.Windows.Forms.Button btnBroseVideoDestination;
+        private System.Windows.Forms.TextBox txtVideoDestinationFile;
+        private System.Windows.Forms.Button btnBrowseVideoDestination;
         private System.Windows.Forms.TextBox txtFileSummary;
         private System.Windows.Forms.OpenFileDialog openImageFileDialog;
         private System.Windows.Forms.ProgressBar progressBar;
@@ -556,7 +556,7 @@ namespace BrileVia
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Button BtnPlayVideo;
         private System.Windows.Forms.CheckBox cbIncludeTrailer;
-        private System.Windows.Forms.CheckBox vbIncludeTitle;
+        private System.Windows.Forms.CheckBox cbIncludeTitle;
         private System.Windows.Forms.TextBox txtOriginalFrameWidthHeight;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.ComboBox cbVideoFrameWidthHeight;

@@ -75,10 +75,10 @@ namespace BrileVia
                 // An empty setting shows placeholder text only; all checks read the setting
                 // itself.
                 if ( Properties.Settings.Default.DestinationVideoFile.Length > 0) {
-                    txtVideoDestinationFolder.Text = Properties.Settings.Default.DestinationVideoFile;
+                    txtVideoDestinationFile.Text = Properties.Settings.Default.DestinationVideoFile;
                 }
                 else {
-                    txtVideoDestinationFolder.Text = "No file specified";
+                    txtVideoDestinationFile.Text = "No file specified";
                 }
 
                 // Each value must lie within its slider's Minimum and Maximum (fps 1 to 50, bit
@@ -285,7 +285,7 @@ namespace BrileVia
 
 
 
-        private void BtnBroseVideoDestination_Click(object sender, EventArgs e)
+        private void BtnBrowseVideoDestination_Click(object sender, EventArgs e)
         {
             try {
                 SaveFileDialog sf = new SaveFileDialog() {
@@ -298,12 +298,12 @@ namespace BrileVia
                 // saved destination as well.
                 if (sf.FileName != "")
                 {
-                    txtVideoDestinationFolder.Text = sf.FileName;
-                    Properties.Settings.Default.DestinationVideoFile = txtVideoDestinationFolder.Text;
+                    txtVideoDestinationFile.Text = sf.FileName;
+                    Properties.Settings.Default.DestinationVideoFile = txtVideoDestinationFile.Text;
                 }
                 else
                 {
-                    txtVideoDestinationFolder.Text = "No file specified";
+                    txtVideoDestinationFile.Text = "No file specified";
                     Properties.Settings.Default.DestinationVideoFile = "";
                 }
                 Properties.Settings.Default.Save();
@@ -313,7 +313,7 @@ namespace BrileVia
             }
         }
 
-        private void TxtVideoDestinationFolder_TextChanged(object sender, EventArgs e)
+        private void TxtVideoDestinationFile_TextChanged(object sender, EventArgs e)
         {
 
         }
@@ -498,10 +498,10 @@ namespace BrileVia
 
         }
 
-        private void VbIncludeTitle_CheckedChanged(object sender, EventArgs e)
+        private void CbIncludeTitle_CheckedChanged(object sender, EventArgs e)
         {
             try {
-                if (vbIncludeTitle.Checked) {
+                if (cbIncludeTitle.Checked) {
                     if (Properties.Settings.Default.TitleText.Length == 0) {
                         ValrilinMsg.MsgOK(@"No title text has been defined, use menu option Title and trailer to define.");
                     }
@@ -589,7 +589,7 @@ namespace BrileVia
                 int numberFilesExcluded = 0;
                 try {
                     // do we need to include a title?
-                    if (vbIncludeTitle.Checked) {
+                    if (cbIncludeTitle.Checked) {
                         // The title is shown for TitleSeconds by repeating one still frame; for
                         // example, 3 s at 10 fps gives 30 frames. A value of 0 seconds writes no
                         // title.
@@ -710,16 +710,16 @@ namespace BrileVia
                 string completeMsg2nd = "";
                 // "With" is added only when at least one suffix follows. Title with resize gives
                 // "With title and resizing"; trailer alone gives "With trailer".
-                if ((((vbIncludeTitle.Checked || cbIncludeTrailer.Checked)) | resizeImages)) {
+                if ((((cbIncludeTitle.Checked || cbIncludeTrailer.Checked)) | resizeImages)) {
                     completeMsg2nd += "With";
                 }
 
-                if (vbIncludeTitle.Checked) {
+                if (cbIncludeTitle.Checked) {
                     completeMsg2nd += " title";
                 }
 
                 if (cbIncludeTrailer.Checked) {
-                    if (vbIncludeTitle.Checked) {
+                    if (cbIncludeTitle.Checked) {
                         completeMsg2nd += " and trailer";
                     }
                     else {
@@ -728,7 +728,7 @@ namespace BrileVia
                 }
 
                 if (resizeImages) {
-                    if (vbIncludeTitle.Checked || cbIncludeTrailer.Checked) {
+                    if (cbIncludeTitle.Checked || cbIncludeTrailer.Checked) {
                         completeMsg2nd += " and resizing";
                     }
                     else {

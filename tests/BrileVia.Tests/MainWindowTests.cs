@@ -20,11 +20,11 @@ namespace BrileVia.Tests
                 Assert.Equal(0, ui.Get<int>("gFrameImageWidthTarget"));
                 ui.Get<ComboBox>("cbVideoFrameWidthHeight").SelectedItem = "1280 x 720";
                 Assert.Equal(new[] { 1280, 720 }, new[] { ui.Get<int>("gFrameImageWidthTarget"), ui.Get<int>("gFrameImageHeightTarget") });
-                ui.Get<CheckBox>("vbIncludeTitle").Checked = true;
+                ui.Get<CheckBox>("cbIncludeTitle").Checked = true;
                 ui.Get<CheckBox>("cbIncludeTrailer").Checked = true;
                 Properties.Settings.Default.TitleText = "Title";
-                ui.Get<CheckBox>("vbIncludeTitle").Checked = false;
-                ui.Get<CheckBox>("vbIncludeTitle").Checked = true;
+                ui.Get<CheckBox>("cbIncludeTitle").Checked = false;
+                ui.Get<CheckBox>("cbIncludeTitle").Checked = true;
                 Application.DoEvents();
                 Assert.Equal(new[] {
                     "No title text has been defined, use menu option Title and trailer to define.",
@@ -39,14 +39,14 @@ namespace BrileVia.Tests
                 ui.Start();
                 string video = Path.Combine(ui.Folder, "clip.avi");
                 ui.When("Save video file", dialog => Ui.Choose(dialog, video));
-                ui.Click("btnBroseVideoDestination");
-                Assert.Equal(video, ui.Get<TextBox>("txtVideoDestinationFolder").Text);
+                ui.Click("btnBrowseVideoDestination");
+                Assert.Equal(video, ui.Get<TextBox>("txtVideoDestinationFile").Text);
                 Properties.Settings.Default.Reload();
                 Assert.Equal(video, Properties.Settings.Default.DestinationVideoFile);
 
                 ui.When("Save video file", dialog => Ui.All(dialog).OfType<Button>().First(b => b.Text == "Cancel").PerformClick());
-                ui.Click("btnBroseVideoDestination");
-                Assert.Equal("No file specified", ui.Get<TextBox>("txtVideoDestinationFolder").Text);
+                ui.Click("btnBrowseVideoDestination");
+                Assert.Equal("No file specified", ui.Get<TextBox>("txtVideoDestinationFile").Text);
                 Properties.Settings.Default.Reload();
                 Assert.Equal("", Properties.Settings.Default.DestinationVideoFile);
             });

@@ -21,7 +21,7 @@ namespace BrileVia.Tests
                 Assert.Equal("25", ui.Get<TextBox>("txtFps").Text);
                 Assert.Equal(7, ui.Get<TrackBar>("trackBarBitRateMbps").Value);
                 Assert.Equal("7", ui.Get<TextBox>("txtBitRateMbps").Text);
-                Assert.Equal("No file specified", ui.Get<TextBox>("txtVideoDestinationFolder").Text);
+                Assert.Equal("No file specified", ui.Get<TextBox>("txtVideoDestinationFile").Text);
 
                 ui.Get<TrackBar>("trackBarFps").Value = 30;
                 ui.Main.Close();

@@ -47,7 +47,7 @@ namespace BrileVia.Tests
                 Properties.Settings.Default.TrailerText = "The end";
                 Properties.Settings.Default.TrailerSeconds = 2;
                 ui.Get<TrackBar>("trackBarFps").Value = 5;
-                ui.Get<CheckBox>("vbIncludeTitle").Checked = true;
+                ui.Get<CheckBox>("cbIncludeTitle").Checked = true;
                 ui.Get<CheckBox>("cbIncludeTrailer").Checked = true;
                 ui.Get<ComboBox>("cbVideoFrameWidthHeight").SelectedItem = "426 x 240";
                 ui.ClickInclude(1);
