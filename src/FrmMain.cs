@@ -440,22 +440,22 @@ namespace BrileVia
                 if (CheckOpened("FrmImagePreview")) {
 
                     // Cells[1] holds the path that is passed to Image.FromFile below.
-                    var gImgFullName = dgvImageFiles.Rows[e.RowIndex].Cells[1].Value.ToString() ?? "";
+                    var imgFullName = dgvImageFiles.Rows[e.RowIndex].Cells[1].Value.ToString() ?? "";
 
-                    if (gImgFullName.Length > 0) {
+                    if (imgFullName.Length > 0) {
 
                         // if gImg is not null then dispose of it
                         if (gImgPreview!=null) {
                             gImgPreview.Dispose();
                         }
 
-                        frmImgPreview.Text = @"Image Preview - " + gImgFullName;
+                        frmImgPreview.Text = @"Image Preview - " + imgFullName;
                         try {
-                            gImgPreview = Image.FromFile(gImgFullName);
+                            gImgPreview = Image.FromFile(imgFullName);
                             frmImgPreview.DisplayImage(gImgPreview);
                         }
                         catch (Exception) {
-                            frmImgPreview.Text = @"Image Preview - " + gImgFullName  + @" INVALID IMAGE FORMAT";
+                            frmImgPreview.Text = @"Image Preview - " + imgFullName  + @" INVALID IMAGE FORMAT";
                         }
                     }
                 }
@@ -561,7 +561,7 @@ namespace BrileVia
                 // The slider is in Mbps and the writer takes bits per second, so 4 becomes
                 // 4,000,000. The slider runs 1 to 10 by default, so the largest value is
                 // 10,000,000, well within int.
-                int bitRateMbsp = (int)genericlist[1]*1000000;
+                int bitRate = (int)genericlist[1]*1000000;
                 string originalWH = (string)genericlist[2];
                 string targetWH = (string)genericlist[3];
 
@@ -584,7 +584,7 @@ namespace BrileVia
                 string path = Properties.Settings.Default.DestinationVideoFile;
                 // The frame size is fixed here. Every frame written afterwards must have this
                 // width and height, which is why mixed-size originals need an output size chosen.
-                vFWriter.Open(path, gFrameImageWidthTarget, gFrameImageHeightTarget, fps, Accord.Video.FFMPEG.VideoCodec.Default, bitRateMbsp);
+                vFWriter.Open(path, gFrameImageWidthTarget, gFrameImageHeightTarget, fps, Accord.Video.FFMPEG.VideoCodec.Default, bitRate);
 
                 int numberFilesExcluded = 0;
                 try {
@@ -793,17 +793,17 @@ namespace BrileVia
                 // get first value width and height
                 int FrameImageWidthFirstImage = 0;
                 int FrameImageHeightFirstImage = 0;
-                string gImageFormat = "";
-                System.Drawing.Imaging.PixelFormat gPixelFormat = System.Drawing.Imaging.PixelFormat.Undefined;
+                string ImageFormatFirstImage = "";
+                System.Drawing.Imaging.PixelFormat PixelFormatFirstImage = System.Drawing.Imaging.PixelFormat.Undefined;
 
-                long smallestFile;
+                long fileSize;
                 DateTime creationDate;
-                long largestFile = long.MaxValue;
-                long minFileSize=0;
+                long minFileSize = long.MaxValue;
+                long maxFileSize=0;
                 bool allImagesHaveSameWidthHeight = true;
                 // for progress %
                 int progressBarCount = 0;
-                int numberInvalidImagesExcludedFromList = 0;
+                int numberInvalidImagesExcluded = 0;
                 string msg = "";
 
 
@@ -820,7 +820,7 @@ namespace BrileVia
                     }
 
                     msg = "";
-                    smallestFile = 0;
+                    fileSize = 0;
                     creationDate = DateTime.Now;
                     int wid = 0;
                     int hei = 0;
@@ -837,24 +837,24 @@ namespace BrileVia
                     // The second argument lets the check be skipped only for files after the
                     // first. The first file is always fully checked, because it supplies the
                     // reference size.
-                    if (crtVideo.CheckImageFileIsValid(strFile, (progressBarCount!=0 && skipValidityCheck), ref msg, ref creationDate, ref smallestFile, ref hei, ref wid, ref format, ref pxFormat)) {
-                        // Despite its name, largestFile starts at long.MaxValue and keeps the
-                        // smallest size seen. It is printed as "Min file size", and if no file is
-                        // valid it prints long.MaxValue.
-                        if (smallestFile < largestFile) {
-                            largestFile = smallestFile;
+                    if (crtVideo.CheckImageFileIsValid(strFile, (progressBarCount!=0 && skipValidityCheck), ref msg, ref creationDate, ref fileSize, ref hei, ref wid, ref format, ref pxFormat)) {
+                        // minFileSize starts at long.MaxValue and keeps the smallest size seen. It
+                        // is printed as "Min file size", and if no file is valid it prints
+                        // long.MaxValue.
+                        if (fileSize < minFileSize) {
+                            minFileSize = fileSize;
                         }
-                        // Despite its name, minFileSize starts at 0 and keeps the largest size
-                        // seen. It is printed as "Max file size".
-                        if (smallestFile > minFileSize) {
-                            minFileSize = smallestFile;
+                        // maxFileSize starts at 0 and keeps the largest size seen. It is printed as
+                        // "Max file size".
+                        if (fileSize > maxFileSize) {
+                            maxFileSize = fileSize;
                         }
                         // set first reference image
                         if (progressBarCount == 0) {
                             FrameImageHeightFirstImage = hei;
                             FrameImageWidthFirstImage = wid;
-                            gImageFormat = format;
-                            gPixelFormat = pxFormat;
+                            ImageFormatFirstImage = format;
+                            PixelFormatFirstImage = pxFormat;
                             // originalWH is rebuilt here because the text passed in was cleared
                             // before loading began. The call near the end then works from the
                             // first image's size, for example "1920 x 1080".
@@ -868,8 +868,8 @@ namespace BrileVia
                         if (progressBarCount!=0 & skipValidityCheck) {
                             hei = FrameImageHeightFirstImage;
                             wid = FrameImageWidthFirstImage;
-                            format = gImageFormat;
-                            pxFormat = gPixelFormat;
+                            format = ImageFormatFirstImage;
+                            pxFormat = PixelFormatFirstImage;
                         }
                         // check the width and height of this image is not the same as the first one
                         // (Skip this check if we already know all are the same due to using the First image, as in the previous IF)
@@ -883,15 +883,15 @@ namespace BrileVia
                         imageFileList[progressBarCount++] = new ImageFile(true, strFile, hei, wid,
                             creationDate.ToShortDateString() + " " +
                             creationDate.ToLongTimeString(),
-                            smallestFile, msg);
+                            fileSize, msg);
                     }
                     else {
                         // invalid image files to the file list
-                        numberInvalidImagesExcludedFromList++;
+                        numberInvalidImagesExcluded++;
                         // An invalid file stays in the list with include set to false and an empty
                         // creation text. The grid click handler uses that empty text, or a zero
                         // width or height, to refuse ticking the row.
-                        imageFileList[progressBarCount++] = new ImageFile(false, strFile, hei, wid, @"", smallestFile, msg);
+                        imageFileList[progressBarCount++] = new ImageFile(false, strFile, hei, wid, @"", fileSize, msg);
                     }
                 }
                 // end of loop
@@ -940,9 +940,9 @@ namespace BrileVia
                 // For example: "Image files selected: 120  (2 invalid files excluded)", followed
                 // by the min and max sizes with thousands separators.
                 lMsg = lMsg + @"Image files selected: " + gImageFileList.Length + "  (" +
-                       numberInvalidImagesExcludedFromList + @" invalid files excluded)" + Environment.NewLine + 
-                       @"Min file size: " + largestFile.ToString("N0") + Environment.NewLine + 
-                       @"Max file size: " + minFileSize.ToString("N0") + Environment.NewLine;
+                       numberInvalidImagesExcluded + @" invalid files excluded)" + Environment.NewLine + 
+                       @"Min file size: " + minFileSize.ToString("N0") + Environment.NewLine + 
+                       @"Max file size: " + maxFileSize.ToString("N0") + Environment.NewLine;
 
                 if (allImagesHaveSameWidthHeight)
                 {
