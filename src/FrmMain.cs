@@ -182,7 +182,7 @@ namespace BrileVia
                     // package the arguments
                     var arguments = new List<object>
                     {
-                        (openImageFileDialog.FileNames),
+                        openImageFileDialog.FileNames,
                         txtOriginalFrameWidthHeight.Text,
                         cbVideoFrameWidthHeight.Text
                     };
@@ -214,7 +214,7 @@ namespace BrileVia
                 
                 // This blocks only when the original-size box is empty, which happens when no
                 // first reference image was set, and the output size is still the original.
-                if ( txtOriginalFrameWidthHeight.Text.Length == 0 & cbVideoFrameWidthHeight.Text == Constants.originalImageSizeText) {
+                if ( txtOriginalFrameWidthHeight.Text.Length == 0 && cbVideoFrameWidthHeight.Text == Constants.originalImageSizeText) {
                     ValrilinMsg.MsgOK(@"The original image frame sizes varied, select a video output frame size from the drop list so as to resize the images, otherwise video production will fail as all video frames must be the same size.");
                     return;
                 }
@@ -234,8 +234,8 @@ namespace BrileVia
                 // package the arguments
                 var arguments = new List<object>
                 {
-                    (int)trackBarFps.Value,
-                    (int)trackBarBitRateMbps.Value,
+                    trackBarFps.Value,
+                    trackBarBitRateMbps.Value,
                     txtOriginalFrameWidthHeight.Text,
                     cbVideoFrameWidthHeight.Text
                 };
@@ -710,7 +710,7 @@ namespace BrileVia
                 string completeMsg2nd = "";
                 // "With" is added only when at least one suffix follows. Title with resize gives
                 // "With title and resizing"; trailer alone gives "With trailer".
-                if ((((cbIncludeTitle.Checked || cbIncludeTrailer.Checked)) | resizeImages)) {
+                if (cbIncludeTitle.Checked || cbIncludeTrailer.Checked || resizeImages) {
                     completeMsg2nd += "With";
                 }
 
@@ -865,7 +865,7 @@ namespace BrileVia
                         }
 
                         // if we are skipping checking then all images are set to the first ones height and width
-                        if (progressBarCount!=0 & skipValidityCheck) {
+                        if (progressBarCount!=0 && skipValidityCheck) {
                             hei = FrameImageHeightFirstImage;
                             wid = FrameImageWidthFirstImage;
                             format = ImageFormatFirstImage;
