@@ -373,8 +373,8 @@ namespace BrileVia
         {
             try
             {
-                using (var prefs = new PL.FrmAbout()) {
-                    prefs.ShowDialog();
+                using (var about = new PL.FrmAbout()) {
+                    about.ShowDialog();
                 }
             }
             catch (Exception error)
@@ -1038,14 +1038,14 @@ namespace BrileVia
         private void MenuItemTitlesTrailers_Click(object sender, EventArgs e)
         {
             try {
-                using (var prefs = new PL.FrmTitleTrailer()) {
+                using (var titleTrailer = new PL.FrmTitleTrailer()) {
                     // The title dialog is given the current target size and slider values.
-                    prefs.mFrameImageHeightTarget = gFrameImageHeightTarget;
-                    prefs.mFrameImageWidthTarget = gFrameImageWidthTarget;
+                    titleTrailer.mFrameImageHeightTarget = gFrameImageHeightTarget;
+                    titleTrailer.mFrameImageWidthTarget = gFrameImageWidthTarget;
 
-                    prefs.mFPS = trackBarFps.Value;
-                    prefs.mBitRateMbps = trackBarBitRateMbps.Value;
-                    prefs.ShowDialog();
+                    titleTrailer.mFPS = trackBarFps.Value;
+                    titleTrailer.mBitRateMbps = trackBarBitRateMbps.Value;
+                    titleTrailer.ShowDialog();
                 }
             }
             catch (Exception error) {
