@@ -38,7 +38,7 @@ namespace BrileVia.PL
         /// <summary>
         /// Index of the frame on screen. Previous, Next and the timer keep it within 0..Length-1.
         /// </summary>
-        private int gCurrrntImageFileListIndex;
+        private int gCurrentImageFileListIndex;
 #pragma warning restore IDE1006 // Naming Styles
 
 
@@ -65,7 +65,7 @@ namespace BrileVia.PL
                 // timer interval. A saved value outside 0.05..2 makes the setter throw, and the
                 // catch below reports it.
                 nudInterval.Value = Properties.Settings.Default.frameByFramePreviewTime;
-                gCurrrntImageFileListIndex = 0;
+                gCurrentImageFileListIndex = 0;
 
                 if (imageFileList == null)
                 {
@@ -85,10 +85,10 @@ namespace BrileVia.PL
                 // images, index 9 sets Value to 10 out of 10. This Maximum must be set before
                 // ShowImage, because pIndex + 1 can exceed the default Maximum of 100.
                 progressBar.Maximum = imageFileList.Length;
-                gCurrrntImageFileListIndex = 0;
+                gCurrentImageFileListIndex = 0;
                 progressBar.Value = 0;
 
-                ShowImage(gCurrrntImageFileListIndex);
+                ShowImage(gCurrentImageFileListIndex);
             }
             catch (Exception ex)
             {
@@ -129,11 +129,11 @@ namespace BrileVia.PL
             try
             {
                 // Stays on the first frame but still redraws it.
-                if (gCurrrntImageFileListIndex > 0)
+                if (gCurrentImageFileListIndex > 0)
                 {
-                    gCurrrntImageFileListIndex--;
+                    gCurrentImageFileListIndex--;
                 }
-                ShowImage(gCurrrntImageFileListIndex);
+                ShowImage(gCurrentImageFileListIndex);
             }
             catch (Exception ex)
             {
@@ -146,11 +146,11 @@ namespace BrileVia.PL
             try
             {
                 // Stays on the last frame but still redraws it.
-                if (gCurrrntImageFileListIndex < imageFileList.Length - 1)
+                if (gCurrentImageFileListIndex < imageFileList.Length - 1)
                 {
-                    gCurrrntImageFileListIndex++;
+                    gCurrentImageFileListIndex++;
                 }
-                ShowImage(gCurrrntImageFileListIndex);
+                ShowImage(gCurrentImageFileListIndex);
             }
             catch (Exception ex)
             {
@@ -212,14 +212,14 @@ namespace BrileVia.PL
             try
             {
                 // If playback starts on the last frame, the first tick stops it without advancing.
-                if (gCurrrntImageFileListIndex < (imageFileList.Length - 1))
+                if (gCurrentImageFileListIndex < (imageFileList.Length - 1))
                 {
-                    gCurrrntImageFileListIndex++;
+                    gCurrentImageFileListIndex++;
                 }
-                ShowImage(gCurrrntImageFileListIndex);
+                ShowImage(gCurrentImageFileListIndex);
 
                 // are we there yet?
-                if (gCurrrntImageFileListIndex == (imageFileList.Length - 1))
+                if (gCurrentImageFileListIndex == (imageFileList.Length - 1))
                 {
                     timerDisplayImage.Stop();
                     BtnStartAndPause.Tag = "Start";
@@ -263,16 +263,16 @@ namespace BrileVia.PL
                 return;
 
             // Toggles the flag on the shared array element.
-            imageFileList[gCurrrntImageFileListIndex].IncludeFile = !imageFileList[gCurrrntImageFileListIndex].IncludeFile;
-            ShowImage(gCurrrntImageFileListIndex);
+            imageFileList[gCurrentImageFileListIndex].IncludeFile = !imageFileList[gCurrentImageFileListIndex].IncludeFile;
+            ShowImage(gCurrentImageFileListIndex);
 
 
         }
 
-        private void TrackBar1_Scroll(object sender, EventArgs e)
+        private void TrackBarProgress_Scroll(object sender, EventArgs e)
         {
-            gCurrrntImageFileListIndex = trackBarProgress.Value;
-            ShowImage(gCurrrntImageFileListIndex);
+            gCurrentImageFileListIndex = trackBarProgress.Value;
+            ShowImage(gCurrentImageFileListIndex);
         }
 
         private void BtnGoToStart_Click(object sender, EventArgs e)
@@ -284,15 +284,15 @@ namespace BrileVia.PL
                 BtnStartAndPause.Tag = "Start";
                 BtnStartAndPause.Text = "Start";
 
-                gCurrrntImageFileListIndex = 0;
+                gCurrentImageFileListIndex = 0;
                 trackBarProgress.Value = 0;
 
                 progressBar.Value = 0;
 
-                gCurrrntImageFileListIndex = 0;
+                gCurrentImageFileListIndex = 0;
                 progressBar.Value = 0;
 
-                ShowImage(gCurrrntImageFileListIndex);
+                ShowImage(gCurrentImageFileListIndex);
             }
             catch (Exception ex)
             {
@@ -465,7 +465,7 @@ namespace BrileVia.PL
             this.trackBarProgress.Size = new Size(222, 24);
             this.trackBarProgress.TabIndex = 10;
             this.toolTip1.SetToolTip(this.trackBarProgress, "Fast image selection");
-            this.trackBarProgress.Scroll += new EventHandler(this.TrackBar1_Scroll);
+            this.trackBarProgress.Scroll += new EventHandler(this.TrackBarProgress_Scroll);
             // 
             // BtnGoToStart
             // 
