@@ -85,8 +85,6 @@ namespace BrileVia.PL
                 // images, index 9 sets Value to 10 out of 10. This Maximum must be set before
                 // ShowImage, because pIndex + 1 can exceed the default Maximum of 100.
                 progressBar.Maximum = imageFileList.Length;
-                gCurrentImageFileListIndex = 0;
-                progressBar.Value = 0;
 
                 ShowImage(gCurrentImageFileListIndex);
             }
@@ -287,9 +285,6 @@ namespace BrileVia.PL
                 gCurrentImageFileListIndex = 0;
                 trackBarProgress.Value = 0;
 
-                progressBar.Value = 0;
-
-                gCurrentImageFileListIndex = 0;
                 progressBar.Value = 0;
 
                 ShowImage(gCurrentImageFileListIndex);
