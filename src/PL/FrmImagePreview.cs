@@ -20,7 +20,7 @@ namespace BrileVia.PL
          * Param:
          *      none
          *      
-         * Retruns:
+         * Returns:
          *      none
          *******************************************************************/
         public FrmImagePreview()
@@ -35,7 +35,7 @@ namespace BrileVia.PL
          * Param:
          *      none
          *      
-         * Retruns:
+         * Returns:
          *      none
          *******************************************************************/
         private void FrmImagePreview_Load(object sender, EventArgs e)

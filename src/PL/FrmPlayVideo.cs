@@ -24,7 +24,7 @@ namespace BrileVia.PL
         * Param:
         *      none
         *      
-        * Retruns:
+        * Returns:
         *      none
         *******************************************************************/
         public FrmPlayVideo()
@@ -39,7 +39,7 @@ namespace BrileVia.PL
         * Param:
         *      none
         *      
-        * Retruns:
+        * Returns:
         *      none
         *******************************************************************/
         private void FrmPlayVideo_Load(object sender, EventArgs e)
